@@ -43,5 +43,12 @@ public class PlayerManager : NetworkBehaviour
     [Command]
     public void CmdRemovePlayer()
     {
+        Debug.Log("DEBUG - PlayerManager - CmdRemovePlayer");
+        if (playersList.Count == 0)
+        {
+            return;
+        }
+        NetworkServer.Destroy(playersList[playersList.Count - 1]);
+        playersList.RemoveAt(playersList.Count - 1);
     }
 }

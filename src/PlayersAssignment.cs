@@ -42,6 +42,7 @@ public class PlayersAssignment : MonoBehaviour {
         playersMap.Add(new PlayerMap(rewiredPlayerId, string.Format("Player{0}", (playerCount + 1)), playerCount));
 
         UI.instance.NotifyNewPlayer(playerCount);
+        NetworkController.instance.PlayerManager.CmdAddPlayer();
 
         Debug.Log(string.Format("Added Rewired Player id {0}:{1}", playerCount, rewiredPlayerId));
     }

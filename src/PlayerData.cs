@@ -1,0 +1,6 @@
+using Mirror;
+
+public class PlayerData : NetworkBehaviour
+{
+    public int playerIndex;
+}

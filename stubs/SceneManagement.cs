@@ -1,0 +1,2 @@
+// Stand-in for Unity's scene management, which PlayerManager names and does not use.
+namespace UnityEngine.SceneManagement;

@@ -1,0 +1,25 @@
+using Mirror;
+using Xunit;
+
+public class JobTests
+{
+    // Only this test runs Example.Main: the scene's singletons live for the whole run.
+    [Fact]
+    public void JoinedPlayersGetMapsAndCharacters()
+    {
+        Example.Main(new[] { "2", "0", "2" });
+        Assert.Equal("Player2", PlayersAssignment.instance.playersMap[1].name);
+        Assert.Equal(1, NetworkServer.spawned[2].GetComponent<PlayerData>().playerIndex);
+
+        NetworkController.instance.PlayerManager.CmdRemovePlayer();
+        Assert.Equal(0, NetworkServer.spawned.Last().GetComponent<PlayerData>().playerIndex);
+        Assert.Equal(2, NetworkServer.spawned.Count);
+    }
+
+    [Fact]
+    public void ReadQuestionsGiveOneWithText()
+    {
+        QuestionsService.ReadData();
+        Assert.NotEmpty(QuestionsService.GetRandomQuestion().Text);
+    }
+}
