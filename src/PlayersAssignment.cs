@@ -37,8 +37,9 @@ public class PlayersAssignment : MonoBehaviour {
         player.controllers.maps.SetMapsEnabled(false, "Assignment");
         player.controllers.maps.SetMapsEnabled(true, "Default");
 
-        // Nothing checks for an existing entry, so a player whose Assignment map stays enabled
-        // could be added twice.
+        if (playersMap.Exists(map => map.rewiredPlayerId == rewiredPlayerId)) {
+            return;
+        }
         playersMap.Add(new PlayerMap(rewiredPlayerId, string.Format("Player{0}", (playerCount + 1)), playerCount));
 
         UI.instance.NotifyNewPlayer(playerCount);
