@@ -29,7 +29,7 @@ public class PlayerManager : NetworkBehaviour
         Debug.Log("DEBUG - PlayerManager - Pós GetComponent<PlayerData>");
         // Index is read before the counter advances, so players are numbered 0, 1, 2 in join
         // order.
-        playerData.playerIndex = NetworkController.instance.playerIndex;;
+        playerData.playerIndex = NetworkController.instance.playerIndex;
         NetworkController.instance.playerIndex++;
         // Spawning with the caller's connection gives that client authority over the new
         // character.
